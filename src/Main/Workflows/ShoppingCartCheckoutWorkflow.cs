@@ -1,0 +1,30 @@
+using System.Activities;
+
+namespace BrariZo.OrderWorkflow
+{
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public partial class ShoppingCartCheckoutWorkflow
+    {
+        private System.Activities.InArgument<BrariZo.Foundation.Orders.Model.OrderGroup> _OrderGroupArgument;
+        private System.Activities.InOutArgument<BrariZo.Foundation.Frameworks.Workflow.WorkflowResult> _ResultArgument;
+
+        public ShoppingCartCheckoutWorkflow()
+        {
+            this.InitializeComponent();
+        }
+
+        public System.Activities.InArgument<BrariZo.Foundation.Orders.Model.OrderGroup> OrderGroupArgument
+        {
+            get { return _OrderGroupArgument; }
+
+            set { this._OrderGroupArgument = value; }
+        }
+
+        public System.Activities.InOutArgument<BrariZo.Foundation.Frameworks.Workflow.WorkflowResult> ResultArgument
+        {
+            get { return _ResultArgument; }
+
+            set { this._ResultArgument = value; }
+        }
+    }
+}
