@@ -3,7 +3,7 @@ using System.Activities;
 namespace BrariZo.OrderWorkflow
 {
     [System.Runtime.InteropServices.ComVisible(false)]
-    public partial class OrderRecalculateWorkflow
+    public partial class OrderRecalculateWorkflow : Activity
     {
         private InArgument<BrariZo.Foundation.Orders.Model.OrderGroup> _OrderGroupArgument;
         private InOutArgument<BrariZo.Foundation.Frameworks.Workflow.WorkflowResult> _ResultArgument;
@@ -25,6 +25,11 @@ namespace BrariZo.OrderWorkflow
             get { return _ResultArgument; }
 
             set { this._ResultArgument = value; }
+        }
+
+        private void InitializeComponent()
+        {
+            this.Implementation = () => new CodeActivity(() => this.OrderGroupArgument.Value.CalculateTotal());
         }
     }
 }

@@ -3,7 +3,7 @@ using System.Activities;
 namespace BrariZo.OrderWorkflow
 {
     [System.Runtime.InteropServices.ComVisible(false)]
-    public partial class ShoppingCartPrepareWorkflow
+    public partial class ShoppingCartPrepareWorkflow : Activity
     {
         private System.Activities.InArgument<BrariZo.Foundation.Orders.Model.OrderGroup> _OrderGroupArgument;
         private System.Activities.InOutArgument<BrariZo.Foundation.Frameworks.Workflow.WorkflowResult> _ResultArgument;
@@ -25,6 +25,15 @@ namespace BrariZo.OrderWorkflow
             get { return _ResultArgument; }
 
             set { this._ResultArgument = value; }
+        }
+
+        private void InitializeComponent()
+        {
+            this.Implementation = () => new CodeActivity(() =>
+            {
+                this.OrderGroupArgument.Value.RemoveInvalidLineItems(this.ResultArgument.Value);
+                this.OrderGroupArgument.Value.CalculateTotal();
+            });
         }
     }
 }
