@@ -10,19 +10,18 @@ namespace BrariZo.OrderWorkflow.Tests
     public class WorkflowTests
     {
         [Theory]
-        [InlineData(typeof(ShoppingCartValidateWorkflow), 2, 0, null)]
-        [InlineData(typeof(OrderRecalculateWorkflow), 3, 13, null)]
-        [InlineData(typeof(ShoppingCartPrepareWorkflow), 2, 13, null)]
-        [InlineData(typeof(ShoppingCartCheckoutWorkflow), 2, 13, "Pending")]
+        [InlineData(typeof(ShoppingCartValidateWorkflow), 1, 0, null)]
+        [InlineData(typeof(OrderRecalculateWorkflow), 2, 3, null)]
+        [InlineData(typeof(ShoppingCartPrepareWorkflow), 1, 3, null)]
+        [InlineData(typeof(ShoppingCartCheckoutWorkflow), 1, 3, "Pending")]
         public void RunsItsJobOnTheCart(Type workflowType, int lineItems, int total, string status)
         {
             var orderGroup = new OrderGroup
             {
                 LineItems =
                 {
-                    new LineItem { CatalogItemId = "pen", Quantity = 2, PlacedPrice = 1.5m },
-                    new LineItem { CatalogItemId = "book", Quantity = 1, PlacedPrice = 10 },
                     new LineItem { CatalogItemId = "cup", Quantity = 0, PlacedPrice = 4 },
+                    new LineItem { CatalogItemId = "pen", Quantity = 2, PlacedPrice = 1.5m },
                 },
             };
             var result = new WorkflowResult();
@@ -33,7 +32,7 @@ namespace BrariZo.OrderWorkflow.Tests
             Assert.Equal(lineItems, orderGroup.LineItems.Count);
             Assert.Equal(total, orderGroup.Total);
             Assert.Equal(status, orderGroup.Status);
-            Assert.Equal(3 - lineItems, result.Warnings.Count);
+            Assert.Equal(2 - lineItems, result.Warnings.Count);
             Assert.All(result.Warnings, warning => Assert.Contains("cup", warning));
         }
     }
